@@ -27,4 +27,40 @@ namespace RUIANApp
             get { return _bChecked; }
         }
     }
+
+    /// <summary>
+    /// Záhlaví sloupce se zaškrtávacím oknem, které označí/odoznačí všechny řádky.
+    /// </summary>
+    public class DataGridViewCheckBoxHeaderCell : DataGridViewColumnHeaderCell
+    {
+        private const int CHECKBOX_SIZE = 13;
+        /// <summary>
+        /// Box bounds relative to the cell, as the click coordinates are.
+        /// </summary>
+        private System.Drawing.Rectangle _checkBoxBounds;
+        private bool _bChecked = false;
+
+        public event CheckBoxClickedHandler OnCheckBoxClicked;
+
+        protected override void Paint(System.Drawing.Graphics graphics, System.Drawing.Rectangle clipBounds, System.Drawing.Rectangle cellBounds, int rowIndex, DataGridViewElementStates dataGridViewElementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, dataGridViewElementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            _checkBoxBounds = new System.Drawing.Rectangle((cellBounds.Width - CHECKBOX_SIZE) / 2, (cellBounds.Height - CHECKBOX_SIZE) / 2, CHECKBOX_SIZE, CHECKBOX_SIZE);
+            ControlPaint.DrawCheckBox(graphics, cellBounds.X + _checkBoxBounds.X, cellBounds.Y + _checkBoxBounds.Y, CHECKBOX_SIZE, CHECKBOX_SIZE, _bChecked ? ButtonState.Checked : ButtonState.Normal);
+        }
+
+        protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            if (_checkBoxBounds.Contains(e.X, e.Y))
+            {
+                _bChecked = !_bChecked;
+                if (OnCheckBoxClicked != null)
+                {
+                    OnCheckBoxClicked(_bChecked);
+                }
+                DataGridView.InvalidateCell(this);
+            }
+            base.OnMouseClick(e);
+        }
+    }
 }

@@ -16,7 +16,14 @@ namespace RUIANLibrary
         private const string FILENAME_STAT_XML = "ruian_stat.xml";
         private const string FILENAME_OBEC_GZIP = "ruian_obec.xml.zip";
         private const string FILENAME_OBEC_XML = "ruian_obec.xml";
-        private const string URL = "http://vdp.cuzk.cz/vymenny_format/soucasna/";
+        /// <summary>
+        /// Download address of the exchange files. The environment variable RUIAN_URL points it at
+        /// another server (e.g. one on this machine); otherwise the registry's own address is used.
+        /// </summary>
+        private static string URL
+        {
+            get { return Environment.GetEnvironmentVariable("RUIAN_URL") ?? "http://vdp.cuzk.cz/vymenny_format/soucasna/"; }
+        }
         public const string LOG_NAME = "ruian.log";
         /// <summary>
         /// Municipality code to name, used only to label progress text.
@@ -303,7 +310,7 @@ namespace RUIANLibrary
                     }
                     if (bSilent)
                     {
-                        NactiObec_DoWork(null, new DoWorkEventArgs(configuration));
+                        RunSilent(NactiObec_DoWork, configuration);
                     }
                     else
                     {
@@ -405,7 +412,7 @@ namespace RUIANLibrary
                             log.WriteToLog(Properties.Resources.STR_READINGDATA, strStatXml, Log.LOG_TYPE.INFO);
                             if (bSilent)
                             {
-                                NactiStat_DoWork(null, new DoWorkEventArgs(configuration));
+                                RunSilent(NactiStat_DoWork, configuration);
                             }
                             else
                             {
@@ -424,7 +431,7 @@ namespace RUIANLibrary
                             log.FlushLog();
                             if (bSilent)
                             {
-                                ImportStat_DoWork(null, new DoWorkEventArgs(configuration));
+                                RunSilent(ImportStat_DoWork, configuration);
                             }
                             else
                             {
@@ -551,7 +558,7 @@ namespace RUIANLibrary
                                 }
                                 if (bSilent)
                                 {
-                                    NactiObec_DoWork(null, new DoWorkEventArgs(configuration));
+                                    RunSilent(NactiObec_DoWork, configuration);
                                 }
                                 else
                                 {
@@ -568,7 +575,7 @@ namespace RUIANLibrary
                                 log.FlushLog();
                                 if (bSilent)
                                 {
-                                    ImportObec_DoWork(null, new DoWorkEventArgs(configuration));
+                                    RunSilent(ImportObec_DoWork, configuration);
                                 }
                                 else
                                 {
@@ -639,7 +646,7 @@ namespace RUIANLibrary
                 log.WriteToLog(Properties.Resources.STR_ERASINGDB, "", Log.LOG_TYPE.INFO);
                 if (bSilent)
                 {
-                    ClearDB_DoWork(null, new DoWorkEventArgs(configuration));
+                    RunSilent(ClearDB_DoWork, configuration);
                 }
                 else
                 {
@@ -673,7 +680,7 @@ namespace RUIANLibrary
                 log.WriteToLog(Properties.Resources.STR_RECTIFYGEOM, "", Log.LOG_TYPE.INFO);
                 if (bSilent)
                 {
-                    RectifyGeometry_DoWork(null, new DoWorkEventArgs(configuration));
+                    RunSilent(RectifyGeometry_DoWork, configuration);
                 }
                 else
                 {
@@ -707,7 +714,7 @@ namespace RUIANLibrary
                 log.WriteToLog(Properties.Resources.STR_REMOVEDUPLICITY, "", Log.LOG_TYPE.INFO);
                 if (bSilent)
                 {
-					RemoveDuplicity_DoWork(null, new DoWorkEventArgs(configuration));
+					RunSilent(RemoveDuplicity_DoWork, configuration);
                 }
                 else
                 {
@@ -748,7 +755,7 @@ namespace RUIANLibrary
 				data.ResultCode = RETURN_CODE.SUCCESS;
 				if (bSilent)
                 {
-					CheckConnectionString_DoWork(null, new DoWorkEventArgs(data));
+					RunSilent(CheckConnectionString_DoWork, data);
                 }
                 else
                 {
@@ -823,7 +830,7 @@ namespace RUIANLibrary
 				data.Data = strPostScriptFilePath;
 				if (bSilent)
                 {
-					RunPostScript_DoWork(null, new DoWorkEventArgs(data));
+					RunSilent(RunPostScript_DoWork, data);
                 }
                 else
                 {
@@ -847,6 +854,18 @@ namespace RUIANLibrary
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Runs a worker directly, as the silent mode does, and turns its e.Cancel into an
+        /// exception for the caller's catch.
+        /// </summary>
+        static void RunSilent(DoWorkEventHandler worker, object argument)
+        {
+            DoWorkEventArgs e = new DoWorkEventArgs(argument);
+            worker(null, e);
+            if (e.Cancel)
+                throw new Exception();
         }
 
         /// <summary>

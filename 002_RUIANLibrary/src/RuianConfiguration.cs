@@ -298,7 +298,7 @@ namespace RUIANLibrary
         /// including a malformed boolean or an unknown enum name. Properties assigned before the
         /// failure keep their new values.
         /// </summary>
-        public bool Load(string strPath, StringReader sr)
+        public bool Load(string strPath, StringReader sr = null)
         {
             try
             {

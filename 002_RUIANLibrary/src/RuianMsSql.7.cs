@@ -16,13 +16,13 @@ namespace RUIANLibrary
         /// </summary>
         public struct COLUMN_DEFINITION
         {
-            public COLUMN_DEFINITION(string strColumnName, COLUMN_TYPE strColumnType, int strColumnLenght, string strDefaultValue, string strFeaturePropertyName)
+            public COLUMN_DEFINITION(string strColumnName, COLUMN_TYPE strColumnType, int strColumnLenght, string strDefaultValue = null, string additionalExpression = null)
             {
                 _strColumnName = strColumnName;
                 _strColumnType = strColumnType;
                 _strColumnLenght = strColumnLenght;
                 _strDefaultValue = strDefaultValue;
-                _strFeaturePropertyName = strFeaturePropertyName;
+                _strFeaturePropertyName = additionalExpression;
             }
 
             string _strColumnName;

@@ -12,8 +12,6 @@ using RUIANLibrary;
 using System.Xml.Serialization;
 using System.Reflection;
 using Oracle.DataAccess.Types;
-using static RUIANLibrary.ConfigData;
-using static RUIANLibrary.RuianMssql;
 using System.Security.AccessControl;
 using Geo;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Oracle.DataAccess.Client;
-using Ruian.VdpXml2;
 using System.Data;
 using Oracle.DataAccess.Types;
 using System.Globalization;
@@ -56,13 +55,13 @@ namespace RUIANLibrary
             private String _strDefaultValue;
             private String _strFeaturePropertyName;
 
-            public COLUMN_DEFINITION(String strColumnName, COLUMN_TYPE strColumnType, int strColumnLenght, String strDefaultValue, String strFeaturePropertyName)
+            public COLUMN_DEFINITION(String strColumnName, COLUMN_TYPE strColumnType, int strColumnLenght, String strDefaultValue = null, String additionalExpression = null)
             {
                 this._strColumnName = strColumnName;
                 this._strColumnType = strColumnType;
                 this._strColumnLenght = strColumnLenght;
                 this._strDefaultValue = strDefaultValue;
-                this._strFeaturePropertyName = strFeaturePropertyName;
+                this._strFeaturePropertyName = additionalExpression;
             }
 
             public String ColumnName

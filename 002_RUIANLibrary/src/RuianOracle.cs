@@ -4,7 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
 using Oracle.DataAccess.Client;
-using RUIANLibrary.Geo;
+using Geo;
 using RUIANLibrary.Properties;
 
 namespace RUIANLibrary

@@ -74,7 +74,7 @@ namespace RUIANLibrary
             {
                 string strTempPath =
                     Assembly.GetExecutingAssembly().GetModules(false)[0].FullyQualifiedName;
-                strTempPath = strTempPath.Substring(0, strTempPath.LastIndexOf('\\'));
+                strTempPath = System.IO.Path.GetDirectoryName(strTempPath);
                 return strTempPath;
             }
             catch
