@@ -49,9 +49,23 @@ namespace RUIANApp
             ControlPaint.DrawCheckBox(graphics, cellBounds.X + _checkBoxBounds.X, cellBounds.Y + _checkBoxBounds.Y, CHECKBOX_SIZE, CHECKBOX_SIZE, _bChecked ? ButtonState.Checked : ButtonState.Normal);
         }
 
-        protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
+        /// <summary>
+        /// The grid reports header clicks (with coordinates relative to the cell) through its
+        /// ColumnHeaderMouseClick event.
+        /// </summary>
+        protected override void OnDataGridViewChanged()
         {
-            if (_checkBoxBounds.Contains(e.X, e.Y))
+            base.OnDataGridViewChanged();
+            if (DataGridView != null)
+            {
+                DataGridView.ColumnHeaderMouseClick -= DataGridView_ColumnHeaderMouseClick;
+                DataGridView.ColumnHeaderMouseClick += DataGridView_ColumnHeaderMouseClick;
+            }
+        }
+
+        private void DataGridView_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.ColumnIndex == ColumnIndex && _checkBoxBounds.Contains(e.X, e.Y))
             {
                 _bChecked = !_bChecked;
                 if (OnCheckBoxClicked != null)
@@ -60,7 +74,6 @@ namespace RUIANApp
                 }
                 DataGridView.InvalidateCell(this);
             }
-            base.OnMouseClick(e);
         }
     }
 }

@@ -141,7 +141,8 @@ namespace RUIANApp
         {
             comboBox_DatabaseType.SelectedIndex = (int)m_Configuration.Database;
             comboBox_SRID.Text = m_Configuration.SDO_SRID;
-            SetConnectionString(m_Configuration.ConnectionString);
+            // None yet (no registry copy): an empty one, which the configuration can save.
+            SetConnectionString(m_Configuration.ConnectionString ?? string.Empty);
             textBox_TmpFolder.Text = m_Configuration.TmpFolder;
             textBox_LogFolder.Text = m_Configuration.LogFolder;
             comboBox_RUIAN_Date.Text = m_Configuration.RUIAN_Date;

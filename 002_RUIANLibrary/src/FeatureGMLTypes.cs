@@ -2,41 +2,32 @@ namespace RUIANLibrary {
     using System.Xml.Serialization;
     
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Stat", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class StatGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public string NutsLau { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public GeometrieStatType Geometrie { get; set; }
         
@@ -52,57 +43,44 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
     public class GeometrieStatType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("RegionSoudrznosti", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class RegionSoudrznostiGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public StatType Stat { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public string NutsLau { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public GeometrieRegionSoudrznostiType Geometrie { get; set; }
         
@@ -118,57 +96,44 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
     public class GeometrieRegionSoudrznostiType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Vusc", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class VuscGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public RegionSoudrznostiType RegionSoudrznosti { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public string NutsLau { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public GeometrieVuscType Geometrie { get; set; }
         
@@ -184,57 +149,44 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
     public class GeometrieVuscType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Kraj", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class KrajGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public StatType Stat { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public string NutsLau { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public GeometrieKrajType Geometrie { get; set; }
         
@@ -250,61 +202,47 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
     public class GeometrieKrajType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Okres", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class OkresGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public KrajType Kraj { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public VuscType Vusc { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public string NutsLau { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public GeometrieOkresType Geometrie { get; set; }
         
@@ -320,61 +258,47 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
     public class GeometrieOkresType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Orp", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class OrpGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public System.Nullable<int> SpravniObecKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public VuscType Vusc { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public string NutsLau { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public GeometrieOrpType Geometrie { get; set; }
         
@@ -390,57 +314,44 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
     public class GeometrieOrpType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Pou", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class PouGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public System.Nullable<int> SpravniObecKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public OrpType Orp { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public GeometriePouType Geometrie { get; set; }
         
@@ -456,77 +367,59 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
     public class GeometriePouType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Obec", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class ObecGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.Nullable<int> StatusKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public OkresType Okres { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public PouType Pou { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.Nullable<int> CleneniSMRozsahKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.Nullable<int> CleneniSMTypKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public string VlajkaText { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public string ZnakText { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public GeometrieObecType Geometrie { get; set; }
         
@@ -542,57 +435,44 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
     public class GeometrieObecType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("SpravniObvod", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class SpravniObvodGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public System.Nullable<int> SpravniMomcKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public ObecType Obec { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public GeometrieSpravniObvodType Geometrie { get; set; }
         
@@ -608,53 +488,41 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
     public class GeometrieSpravniObvodType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Mop", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class MopGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public ObecType Obec { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public GeometrieMopType Geometrie { get; set; }
         
@@ -670,69 +538,53 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
     public class GeometrieMopType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Momc", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class MomcGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public ObecType Obec { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public MopType Mop { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public SpravniObvodType SpravniObvod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public string VlajkaText { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public string ZnakText { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public GeometrieMomcType Geometrie { get; set; }
         
@@ -748,53 +600,41 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
     public class GeometrieMomcType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("CastObce", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class CastObceGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public ObecType Obec { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
         public GeometrieCastObceType Geometrie { get; set; }
         
@@ -810,58 +650,45 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:CastObceIntTypy:v1")]
     public class GeometrieCastObceType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("KatastralniUzemi", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class KatastralniUzemiGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public bool ExistujeDigitalniMapa { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public ObecType Obec { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public System.Nullable<long> RizeniId { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public GeometrieKatastralniUzemiType Geometrie { get; set; }
         
@@ -877,61 +704,47 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
     public class GeometrieKatastralniUzemiType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Zsj", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class ZsjGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public KatastralniUzemiType KatastralniUzemi { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public System.Nullable<int> CharakterZsjKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public System.Nullable<long> Vymera { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
         public GeometrieZsjType Geometrie { get; set; }
         
@@ -947,53 +760,41 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:ZsjIntTypy:v1")]
     public class GeometrieZsjType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public MultiSurfacePropertyType Hranice { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Ulice", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
     public class UliceGMLType : AbstractFeatureType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public string Nazev { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public ObecType Obec { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public GeometrieUliceType Geometrie { get; set; }
         
@@ -1009,15 +810,12 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
     public class GeometrieUliceType {
         
-        /// <remarks/>
         public MultiCurvePropertyType DefinicniCara { get; set; }
     }
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     [System.Xml.Serialization.XmlRootAttribute("Parcela", Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1", IsNullable=false)]
@@ -1032,55 +830,42 @@ namespace RUIANLibrary {
             this.zpusobyOchranyPozemkuField = new ZpusobOchranyPozemkuSeznamType();
         }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<long> Id { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<int> KmenoveCislo { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<int> PododdeleniCisla { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<long> VymeraParcely { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<int> ZpusobyVyuzitiPozemku { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<int> DruhCislovaniKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<int> DruhPozemkuKod { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public KatastralniUzemiType KatastralniUzemi { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<long> RizeniId { get; set; }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public BonitovanyDilSeznamType BonitovaneDily {
             get {
@@ -1095,7 +880,6 @@ namespace RUIANLibrary {
             }
         }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public ZpusobOchranyPozemkuSeznamType ZpusobyOchranyPozemku {
             get {
@@ -1110,7 +894,6 @@ namespace RUIANLibrary {
             }
         }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public GeometrieParcelaType Geometrie { get; set; }
         
@@ -1126,15 +909,12 @@ namespace RUIANLibrary {
         }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
     public class GeometrieParcelaType {
         
-        /// <remarks/>
         public PointPropertyType DefinicniBod { get; set; }
         
-        /// <remarks/>
         public SurfacePropertyType Hranice { get; set; }
     }
 }

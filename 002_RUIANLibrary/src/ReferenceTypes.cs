@@ -3,152 +3,122 @@ namespace RUIANLibrary {
     
     
     #region References
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class StatType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StatIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class RegionSoudrznostiType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:RegSouIntiTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class VuscType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:VuscIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class KrajType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KrajIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class OkresType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OkresIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class OrpType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:OrpIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class PouType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:PouIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class ObecType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ObecIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class SpravniObvodType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:SpravObvIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class MopType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MopIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class MomcType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:MomcIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class KatastralniUzemiType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:KatUzIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class UliceType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:UliceIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class StavebniObjektType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:StavObjIntTypy:v1")]
         public System.Nullable<int> Kod { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:VymennyFormatTypy:v1")]
     public class ParcelaType {
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Namespace="urn:cz:isvs:ruian:schemas:ParcelaIntTypy:v1")]
         public System.Nullable<long> Id { get; set; }
     }
@@ -166,23 +136,18 @@ namespace RUIANLibrary {
             this.ZpusobOchrany = new System.Collections.Generic.List<ZpusobOchranyObjektuType>();
         }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("ZpusobOchrany", Namespace="urn:cz:isvs:ruian:schemas:CommonTypy:v1")]
         public System.Collections.Generic.List<ZpusobOchranyObjektuType> ZpusobOchrany { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:CommonTypy:v1")]
     public class ZpusobOchranyObjektuType {
         
-        /// <remarks/>
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         public System.Nullable<long> RizeniId { get; set; }
         
         /// <summary>
@@ -203,50 +168,36 @@ namespace RUIANLibrary {
             this.DetailTEA = new System.Collections.Generic.List<DetailTEAType>();
         }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("DetailTEA")]
         public System.Collections.Generic.List<DetailTEAType> DetailTEA { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:StavObjIntTypy:v1")]
     public class DetailTEAType {
         
-        /// <remarks/>
         public System.Nullable<int> Kod { get; set; }
         
-        /// <remarks/>
         public System.DateTime PlatiOd { get; set; }
         
-        /// <remarks/>
         public bool Nespravny { get; set; }
         
-        /// <remarks/>
         public System.Nullable<long> GlobalniIdNavrhuZmeny { get; set; }
         
-        /// <remarks/>
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> DruhKonstrukceKod { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> PocetBytu { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> PocetPodlazi { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> PripojeniKanalizaceKod { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> PripojeniPlynKod { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> PripojeniVodovodKod { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> ZpusobVytapeniKod { get; set; }
         
         /// <summary>
@@ -267,26 +218,20 @@ namespace RUIANLibrary {
             this.BonitovanyDil = new System.Collections.Generic.List<BonitovanyDilType>();
         }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("BonitovanyDil", Namespace="urn:cz:isvs:ruian:schemas:CommonTypy:v1")]
         public System.Collections.Generic.List<BonitovanyDilType> BonitovanyDil { get; set; }
     }
     
-    /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:cz:isvs:ruian:schemas:CommonTypy:v1")]
     public class BonitovanyDilType {
         
-        /// <remarks/>
         public System.Nullable<int> Vymera { get; set; }
         
-        /// <remarks/>
         public System.Nullable<int> BonitovanaJednotkaKod { get; set; }
         
-        /// <remarks/>
         public System.Nullable<long> IdTransakce { get; set; }
         
-        /// <remarks/>
         public System.Nullable<long> RizeniId { get; set; }
         
         /// <summary>
@@ -307,7 +252,6 @@ namespace RUIANLibrary {
             this.ZpusobOchrany = new System.Collections.Generic.List<ZpusobOchranyPozemkuType>();
         }
         
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("ZpusobOchrany", Namespace="urn:cz:isvs:ruian:schemas:CommonTypy:v1")]
         public System.Collections.Generic.List<ZpusobOchranyPozemkuType> ZpusobOchrany { get; set; }
     }

@@ -399,6 +399,8 @@ namespace RUIANLibrary
                         }
                         reader.Read();
                     }
+                    // Closed so the file can be saved again right after loading.
+                    reader.Close();
                 }
             }
             catch

@@ -389,6 +389,9 @@ namespace RUIANLibrary
         /// </summary>
         internal static string Decrypt(string Password)
         {
+            // Encrypt gives "" for an empty string, so "" reads back as "".
+            if (Password.Length == 0)
+                return "";
             System.Security.Cryptography.TripleDESCryptoServiceProvider DES =
                             new System.Security.Cryptography.TripleDESCryptoServiceProvider();
             DES.Key = new System.Security.Cryptography.MD5CryptoServiceProvider().ComputeHash(

@@ -1,8 +1,8 @@
 // Stands in for the package Microsoft.SqlServer.Types (class SqlGeometry), which cannot parse on
 // Linux (the real package was tried: its validity check is native and throws
 // PlatformNotSupportedException). Only the members the library and SqlBulkCopy under Mono use.
-// WKT is checked with NetTopologySuite on Parse. Serialized bytes: SRID (int32) + WKT (string),
-// which the SQL Server stand-in (stubs/SqlServerStandIn) reads back.
+// WKT is checked with NetTopologySuite on Parse. Serialized bytes: SRID (int32) + WKT (string);
+// the SQL Server stand-in (stubs/SqlServerStandIn) keeps them as they are and sends them back.
 using System;
 using System.Data.SqlTypes;
 using System.IO;
@@ -32,6 +32,9 @@ namespace Microsoft.SqlServer.Types
             var geometry = new WKTReader().Read(s.Value);
             return new SqlGeometry { _wkt = geometry.AsText() };
         }
+
+        /// <summary>The WKT text, as the real type gives it.</summary>
+        public override string ToString() => _wkt ?? "Null";
 
         public void Read(BinaryReader r)
         {

@@ -26,6 +26,7 @@ namespace SqlServerStandIn
         public List<Column> Columns;                        // null: no result set
         public List<object[]> Rows = new List<object[]>();
         public long Count = -1;                             // rows affected or read; -1: none
+        public string Then;                                 // a statement that followed without ';'
     }
 
     class Sequence
@@ -55,9 +56,9 @@ namespace SqlServerStandIn
             Shape(@"truncate table NAME", Truncate);
             Shape(@"delete from NAME where (\w+) in ?\(select distinct (\w+) from NAME group by (\w+) having count\((\w+)\) ?> ?1\) and (\w+) ?= ?(\S+)", DeleteDuplicates);
             Shape(@"update NAME set (\w+) ?= ?\w+\.MakeValid\(\) where .*", MakeValid);
-            Shape(@"update statistics NAME.*", (m, s) => { GetTable(m.Groups[1].Value); return new Result(); });
+            Shape(@"update NAME set (\w+) ?= ?('(?:[^']|'')*'|[^ ]+)(?: where (.+))?", Update);
             Shape(@"select @@trancount", (m, s) => Scalar("int", s.TranCount));
-            Shape(@"set fmtonly on select \* from NAME set fmtonly off", (m, s) => new Result { Columns = GetTable(m.Groups[1].Value).Columns, Count = 0 });
+            Shape(@"set fmtonly on select \* from NAME set fmtonly off(?: (.+))?", (m, s) => new Result { Columns = GetTable(m.Groups[1].Value).Columns, Count = 0, Then = m.Groups[2].Success ? m.Groups[2].Value : null });
             Shape(@"exec(?:ute)? [\w\.\[\]]*sp_tablecollations_100 N?'(.*)'", TableCollations);
             Shape(@"select case when exists ?\( ?\((select .*)\) ?\) then 1 else 0 end", (m, s) => Scalar("int", Execute(m.Groups[1].Value, s).Rows.Count > 0 ? 1 : 0));
             Shape(@"select (.+?) from (.+?)(?: where (.+))?", Select);
@@ -237,6 +238,19 @@ namespace SqlServerStandIn
             return new Result { Count = 0 };
         }
 
+        Result Update(Match m, Session s)
+        {
+            var table = GetTable(m.Groups[1].Value);
+            int i = Index(table, m.Groups[2].Value);
+            object value = Convert(Sql.Value(m.Groups[3].Value, s), table.Columns[i]);
+            var columns = table.Columns.Select(c => new KeyValuePair<string, Column>(table.Name, c)).ToList();
+            var matched = new HashSet<object[]>(m.Groups[4].Success ? Where(table.Rows, columns, m.Groups[4].Value, s) : table.Rows);
+            var old = table.Rows;
+            table.Rows = old.Select(r => matched.Contains(r) ? r.Select((v, j) => j == i ? value : v).ToArray() : r).ToList();
+            Log(s, () => table.Rows = old);
+            return new Result { Count = matched.Count };
+        }
+
         Result TableCollations(Match m, Session s)
         {
             var table = GetTable(m.Groups[1].Value);
@@ -276,20 +290,7 @@ namespace SqlServerStandIn
                 rows = (from l in rows from r in table.Rows let row = l.Concat(r).ToArray() where Sql.Equal(row[a], row[b]) select row).ToList();
             }
             if (m.Groups[3].Success)
-                foreach (string condition in Regex.Split(m.Groups[3].Value, " and ", Options))
-                {
-                    var c = Regex.Match(condition, @"^([\w\.]+) ?(=|<>|like|is not|is) ?(.+)$", Options);
-                    if (!c.Success)
-                        throw new StandInException(102, "Incorrect syntax: the stand-in does not understand the condition '" + condition + "'.");
-                    int i = Resolve(columns, c.Groups[1].Value);
-                    string op = c.Groups[2].Value.ToLowerInvariant();
-                    object value = Sql.Value(c.Groups[3].Value, s);
-                    rows = rows.Where(r => op == "=" ? Sql.Equal(r[i], value)
-                        : op == "<>" ? r[i] != null && value != null && !Sql.Equal(r[i], value)
-                        : op == "like" ? r[i] != null && Sql.Like(System.Convert.ToString(r[i], CultureInfo.InvariantCulture), (string)value)
-                        : op == "is" ? r[i] == null : r[i] != null).ToList();
-                }
-
+                rows = Where(rows, columns, m.Groups[3].Value, s);
             var result = new Result { Columns = new List<Column>() };
             var project = new List<Func<object[], object>>();
             var aggregate = new List<Func<List<object[]>, object>>();
@@ -334,6 +335,26 @@ namespace SqlServerStandIn
                 result.Rows.AddRange(rows.Select(r => project.Select(p => p(r)).ToArray()));
             result.Count = result.Rows.Count;
             return result;
+        }
+
+
+        // ... where c = v and c2 like 'x%' and c3 is [not] null
+        static List<object[]> Where(List<object[]> rows, List<KeyValuePair<string, Column>> columns, string where, Session s)
+        {
+            foreach (string condition in Regex.Split(where, " and ", Options))
+            {
+                var c = Regex.Match(condition, @"^([\w\.]+) ?(=|<>|like|is not|is) ?(.+)$", Options);
+                if (!c.Success)
+                    throw new StandInException(102, "Incorrect syntax: the stand-in does not understand the condition '" + condition + "'.");
+                int i = Resolve(columns, c.Groups[1].Value);
+                string op = c.Groups[2].Value.ToLowerInvariant();
+                object value = Sql.Value(c.Groups[3].Value, s);
+                rows = rows.Where(r => op == "=" ? Sql.Equal(r[i], value)
+                    : op == "<>" ? r[i] != null && value != null && !Sql.Equal(r[i], value)
+                    : op == "like" ? r[i] != null && Sql.Like(System.Convert.ToString(r[i], CultureInfo.InvariantCulture), (string)value)
+                    : op == "is" ? r[i] == null : r[i] != null).ToList();
+            }
+            return rows;
         }
 
         #endregion

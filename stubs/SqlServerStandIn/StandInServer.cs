@@ -234,6 +234,11 @@ namespace SqlServerStandIn
                 try
                 {
                     var result = server.Database.Execute(statements[i], this);
+                    if (result.Then != null)
+                    {
+                        statements.Insert(i + 1, result.Then);
+                        more = 1;
+                    }
                     if (result.Columns != null)
                     {
                         WriteColumns(w, result.Columns);
