@@ -88,9 +88,8 @@ namespace RUIAN.Tests
         {
             string served = Path.Combine(_dir, "served");
             Directory.CreateDirectory(served);
-            using (ZipArchive zip = ZipFile.Open(Path.Combine(served, "20240131_OB_571164_UKSH.xml"), ZipArchiveMode.Create))
+            using (ZipArchive zip = ZipFile.Open(Path.Combine(served, "20240131_OB_571164_UKSH.xml.zip"), ZipArchiveMode.Create))
                 zip.CreateEntryFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "obec_571164.xml"), "20240131_OB_571164_UKSH.xml");
-            File.Move(Path.Combine(served, "20240131_OB_571164_UKSH.xml"), Path.Combine(served, "20240131_OB_571164_UKSH.xml.zip"));
 
             int port = FreePort();
             using (Process server = Process.Start(new ProcessStartInfo("python3", $"-m http.server {port} --bind 127.0.0.1 --directory {served}") { UseShellExecute = false, RedirectStandardError = true }))
