@@ -228,7 +228,7 @@ namespace RUIANApp
 
         private void button_EditConnString_Click(object sender, EventArgs e)
         {
-            EditConnStringForm m_EditConnStringForm = new EditConnStringForm((RuianConfiguration.DATABASE)Enum.Parse(typeof(RuianConfiguration.DATABASE), comboBox_DatabaseType.SelectedIndex.ToString()), _strConnectionString);
+            using EditConnStringForm m_EditConnStringForm = new EditConnStringForm((RuianConfiguration.DATABASE)Enum.Parse(typeof(RuianConfiguration.DATABASE), comboBox_DatabaseType.SelectedIndex.ToString()), _strConnectionString);
             if (m_EditConnStringForm.ShowDialog() == DialogResult.OK)
             {
                 // The masked copy is for display only, and the unmasked string is kept in the

@@ -11,8 +11,9 @@ namespace RUIANLibrary
         public LogMessage(string message)
         {
             this.Message = message;
-            this.LogDate = DateTime.Now.ToString("yyyy-MM-dd");
-            this.LogTime = DateTime.Now.ToString("HH:mm:ss");
+            DateTime now = DateTime.Now;
+            this.LogDate = now.ToString("yyyy-MM-dd");
+            this.LogTime = now.ToString("HH:mm:ss");
         }
     }
 }

@@ -200,6 +200,8 @@ namespace RUIANLibrary {
         
         public System.Nullable<int> ZpusobVytapeniKod { get; set; }
         
+        public System.Nullable<bool> PripojeniElEnergie { get; set; }
+        
         /// <summary>
         /// Kod of the building; not in the XML, StavebniObjektGMLType.DetailniTEA fills it.
         /// </summary>

@@ -259,7 +259,7 @@ namespace RUIANLibrary
                 {
                     try
                     {
-                        DownloadInfoForm frmDownload = new DownloadInfoForm(strObceGzip, FILENAME_OBEC_GZIP, strUrl, strObceXml, bSilent);
+                        using DownloadInfoForm frmDownload = new DownloadInfoForm(strObceGzip, FILENAME_OBEC_GZIP, strUrl, strObceXml, bSilent);
                         if (bSilent)
                         {
                             frmDownload.DownloadAndUnpack();
@@ -280,6 +280,7 @@ namespace RUIANLibrary
                     }
                     catch (Exception)
                     {
+                        r = DialogResult.Abort;
                     }
                     if (iCounter != 2)
                     {
@@ -366,7 +367,7 @@ namespace RUIANLibrary
                         {
                             try
                             {
-                                DownloadInfoForm frmDownload = new DownloadInfoForm(strStatGzip, FILENAME_OBCE_GZIP, strUrl, strStatXml, bSilent);
+                                using DownloadInfoForm frmDownload = new DownloadInfoForm(strStatGzip, FILENAME_OBCE_GZIP, strUrl, strStatXml, bSilent);
                                 if (bSilent)
                                 {
                                     frmDownload.DownloadAndUnpack();
@@ -493,7 +494,7 @@ namespace RUIANLibrary
                             {
                                 try
                                 {
-                                    DownloadInfoForm frmDownload = new DownloadInfoForm(strObceGzip, FILENAME_OBEC_GZIP, strUrl, strObceXml, bSilent);
+                                    using DownloadInfoForm frmDownload = new DownloadInfoForm(strObceGzip, FILENAME_OBEC_GZIP, strUrl, strObceXml, bSilent);
                                     if (bSilent)
                                     {
                                         frmDownload.DownloadAndUnpack();
@@ -728,6 +729,7 @@ namespace RUIANLibrary
 							throw new Exception();
 					}
                 }
+                log.WriteToLog(Properties.Resources.STR_REMOVEDUPLICITY_OK, Log.LOG_TYPE.INFO);
             }
             catch (Exception)
             {
@@ -736,7 +738,6 @@ namespace RUIANLibrary
             }
             finally
             {
-                log.WriteToLog(Properties.Resources.STR_REMOVEDUPLICITY_OK, Log.LOG_TYPE.INFO);
                 log.FlushLog();
             }
             return true;

@@ -104,7 +104,7 @@ namespace RUIANLibrary
             StatAzZSJ = 0x400,
             Linie = 0x800,
             ObecOstatni = 0x1000,
-            ALL = 0x2001,
+            ALL = 0x1FFF,
         }
 
         CategoriesBitField _Categories = CategoriesBitField.ALL;
@@ -300,9 +300,9 @@ namespace RUIANLibrary
         /// </summary>
         public bool Load(string strPath, StringReader sr = null)
         {
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = null;
                 if (!string.IsNullOrEmpty(strPath))
                 {
                     reader = new XmlTextReader(strPath);
@@ -399,13 +399,17 @@ namespace RUIANLibrary
                         }
                         reader.Read();
                     }
-                    // Closed so the file can be saved again right after loading.
-                    reader.Close();
                 }
             }
             catch
             {
                 return false;
+            }
+            finally
+            {
+                // Closed, also after a parse error, so the file can be saved again right after loading.
+                if (reader != null)
+                    reader.Close();
             }
 
             return true;

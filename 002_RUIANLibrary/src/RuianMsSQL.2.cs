@@ -86,7 +86,7 @@ namespace RUIANLibrary
                 new COLUMN_DEFINITION("POCET_BYTU", COLUMN_TYPE.SMALLINT, 4, additionalExpression: "PocetBytu"),
                 new COLUMN_DEFINITION("POCET_PODLAZI", COLUMN_TYPE.SMALLINT, 4, additionalExpression: "PocetPodlazi"),
                 new COLUMN_DEFINITION("PRIPOJ_EL_ENERGIE", COLUMN_TYPE.CHAR_BOOL_A_NULL, 1,
-                    additionalExpression: "Nespravny"),
+                    additionalExpression: "PripojeniElEnergie"),
                 new COLUMN_DEFINITION("PRIPOJ_KANAL_SIT_KOD", COLUMN_TYPE.SMALLINT, 4,
                     additionalExpression: "PripojeniKanalizaceKod"),
                 new COLUMN_DEFINITION("PRIPOJ_PLYN_KOD", COLUMN_TYPE.SMALLINT, 4,

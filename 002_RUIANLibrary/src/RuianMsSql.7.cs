@@ -184,7 +184,7 @@ namespace RUIANLibrary
                             else
                             {
                                 decimal value = 0.0m;
-                                decimal.TryParse(column_definition.DefaultValue, out value);
+                                decimal.TryParse(column_definition.DefaultValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
 
                                 arrValue[i] = new SqlDecimal(value);
                             }
@@ -196,8 +196,8 @@ namespace RUIANLibrary
                             DateTime[] arrValue = column_command_array as DateTime[];
 
                             // When the property is null the slot keeps default(DateTime), which is
-                            // DateTime.MinValue, and that value is written. A DATE column is never
-                            // NULL.
+                            // DateTime.MinValue, which is also what a missing optional date such as
+                            // Dokonceni reads as. ProcessSqlBulkCopy writes that value as NULL.
                             var value = Utils.GetNestedPropertyValue(feature, column_definition.FeaturePropertyName);
                             if (value != null)
                             {
@@ -272,7 +272,7 @@ namespace RUIANLibrary
                                 // default leaves 0, and the conversion rounds to the nearest even
                                 // integer, so "2.5" becomes 2.
                                 decimal value = 0m;
-                                decimal.TryParse(column_definition.DefaultValue, out value);
+                                decimal.TryParse(column_definition.DefaultValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
 
                                 arrValue[i] = new SqlInt64(Convert.ToInt64(value));
                             }
@@ -296,7 +296,7 @@ namespace RUIANLibrary
                             else
                             {
                                 decimal value = 0m;
-                                decimal.TryParse(column_definition.DefaultValue, out value);
+                                decimal.TryParse(column_definition.DefaultValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
 
                                 // Convert.ToInt16 throws OverflowException outside -32768..32767;
                                 // for example, a default of "40000" throws here.
@@ -322,7 +322,7 @@ namespace RUIANLibrary
                             else
                             {
                                 decimal value = 0m;
-                                decimal.TryParse(column_definition.DefaultValue, out value);
+                                decimal.TryParse(column_definition.DefaultValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value);
 
                                 arrValue[i] = new SqlInt32(Convert.ToInt32(value));
                             }
@@ -335,11 +335,13 @@ namespace RUIANLibrary
             }
             catch (Exception ex)
             {
-                // When _bStopOnError is off, the failed slot is cleared and the row is still
-                // written. Reference-type arrays get null, and value-type arrays get the type's
-                // default value.
+                // When _bStopOnError is off, the error is logged and flagged, the failed slot is
+                // cleared and the row is still written. Reference-type arrays get null, and
+                // value-type arrays get the type's default value.
                 if (_bStopOnError)
                     throw ex;
+                _bError = true;
+                Ruian.log.WriteToLog(Properties.Resources.STR_ERR_WRITE2DB, ex.Message, Log.LOG_TYPE.ERROR);
 
                 Array arrValues = column_command_array as Array;
                 if (arrValues != null)
@@ -541,7 +543,7 @@ namespace RUIANLibrary
                                 break;
                             case COLUMN_TYPE.DATE:
                                 DateTime[] arrDateValues = command_arrays[j] as DateTime[];
-                                dr[j] = arrDateValues[i];
+                                dr[j] = arrDateValues[i] == default(DateTime) ? (object)DBNull.Value : arrDateValues[i];
                                 break;
                             case COLUMN_TYPE.GEOM:
                                 SqlGeometry[] arrGeomValues = command_arrays[j] as SqlGeometry[];

@@ -551,9 +551,9 @@ namespace RUIANLibrary
                 }
             }
 
-            // With one member and no compound header, exactly one triplet was added. It is changed
-            // from a line element into a polygon ring (1003 or 2003).
-            if (ring.curveMember.Count == 1 && elems.Count - count == 1)
+            // With one member and no compound header, exactly one triplet (three values) was added.
+            // It is changed from a line element into a polygon ring (1003 or 2003).
+            if (ring.curveMember.Count == 1 && elems.Count - count == 3)
                 elems[elems.Count - 2] = (decimal)(bExterior ? 1003 : 2003);
 
             return true;

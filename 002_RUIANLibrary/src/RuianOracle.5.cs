@@ -507,7 +507,7 @@ namespace RUIANLibrary
                                 decimal decimalValue = default(decimal);
                                 // A default that does not parse leaves decimalValue at 0, so an
                                 // unparsable default is stored as 0, not NULL.
-                                decimal.TryParse(column_definition.DefaultValue, out decimalValue);
+                                decimal.TryParse(column_definition.DefaultValue, _NUMBER_STYLES, _CULTURE_INFO, out decimalValue);
                                 decimalColumn[i] = (OracleDecimal)decimalValue;
                             }
                             else
@@ -519,9 +519,10 @@ namespace RUIANLibrary
                     case COLUMN_TYPE.DATE:
                         OracleDate[] dateColumn = (column_command_array as OracleDate[]);
                         object date_value = Utils.GetNestedPropertyValue(feature, column_definition.FeaturePropertyName);
-                        // When the property is null the slot is not written and keeps whatever the
-                        // array already held for this index.
-                        if (date_value != null)
+                        // When the property is null, or reads as the default of an optional date
+                        // such as Dokonceni, the slot is not written and keeps whatever the array
+                        // already held for this index.
+                        if (date_value != null && Convert.ToDateTime(date_value) != default(DateTime))
                             dateColumn[i] = new OracleDate(Convert.ToDateTime(date_value));
                         break;
                     case COLUMN_TYPE.GEOM:
@@ -554,10 +555,12 @@ namespace RUIANLibrary
             catch (Exception ex)
             {
                 // With stop-on-error the exception is passed up and the whole load stops.
-                // Otherwise this row's slot is set to null and the row continues with the column
-                // empty.
+                // Otherwise the error is logged and flagged, this row's slot is set to null and the
+                // row continues with the column empty.
                 if (_bStopOnError)
                     throw ex;
+                _bError = true;
+                Ruian.log.WriteToLog(Properties.Resources.STR_ERR_WRITE2DB, ex.Message, Log.LOG_TYPE.ERROR);
                 Array column_array = column_command_array as Array;
                 if (column_array != null)
                     column_array.SetValue(null, i);

@@ -323,6 +323,7 @@ namespace RUIANLibrary {
         }
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Namespace="urn:cz:isvs:ruian:schemas:AdrMistoIntTypy:v1")]
         [System.Xml.Serialization.XmlArrayItemAttribute("NespravnyUdaj", Namespace="urn:cz:isvs:ruian:schemas:CommonTypy:v1", IsNullable=false)]
         public System.Collections.Generic.List<NespravnyUdajType> NespravneUdaje {
             get {

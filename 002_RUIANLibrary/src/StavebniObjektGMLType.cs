@@ -835,7 +835,7 @@ namespace RUIANLibrary
             }
             set {
                 this.zpusobOchranyField = value;
-                if (zpusobOchranyField.ZpusobOchrany.Count > 0)
+                if (zpusobOchranyField != null && zpusobOchranyField.ZpusobOchrany.Count > 0)
                 {
                     foreach (var item in zpusobOchranyField.ZpusobOchrany)
                     {
@@ -855,7 +855,7 @@ namespace RUIANLibrary
             }
             set {
                 this.detailniTEAField = value;
-                if (detailniTEAField.DetailTEA.Count > 0)
+                if (detailniTEAField != null && detailniTEAField.DetailTEA.Count > 0)
                 {
                     foreach (var item in detailniTEAField.DetailTEA)
                     {
@@ -879,6 +879,7 @@ namespace RUIANLibrary
         }
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlArrayAttribute(Namespace="urn:cz:isvs:ruian:schemas:StavObjIntTypy:v1")]
         [System.Xml.Serialization.XmlArrayItemAttribute("NespravnyUdaj", Namespace="urn:cz:isvs:ruian:schemas:CommonTypy:v1", IsNullable=false)]
         public System.Collections.Generic.List<NespravnyUdajType> NespravneUdaje
         {

@@ -140,6 +140,9 @@ namespace RUIAN.Tests
                 {
                     form.Show();
                     Application.DoEvents();
+                    // The registry copy keeps the default categories: all of them.
+                    CheckedListBox categories = AppTests.Find<CheckedListBox>(form, "checkedListBox_Categories");
+                    Assert.Equal(categories.Items.Count, categories.CheckedItems.Count);
                     DataGridView grid = AppTests.Find<DataGridView>(form, "dataGridView_Obce");
                     Assert.Equal("Bylany", Ruian.OBCE[BYLANY]);
                     Assert.Equal(Ruian.OBCE.Count, grid.Rows.Count);

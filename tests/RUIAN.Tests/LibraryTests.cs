@@ -60,6 +60,8 @@ namespace RUIAN.Tests
             // A malformed value makes Load fail.
             File.WriteAllText(path, "<RuianConfiguration DeleteAll=\"ano\" />");
             Assert.False(new RuianConfiguration().Load(path));
+            // ... and leaves the file free to be saved again.
+            Assert.True(saved.Save(path));
         }
 
         [Fact]
@@ -106,10 +108,13 @@ namespace RUIAN.Tests
                     Assert.True(File.Exists(Path.Combine(_dir, "571164_ruian_obec.xml")));
                     Assert.Equal("Bylany", Ruian.ruianXML.featuresObec.Single().Nazev);
 
+                    // An older file of that municipality in TmpFolder does not hide the failed download.
+                    File.Copy(Path.Combine(_dir, "571164_ruian_obec.xml"), Path.Combine(_dir, "571393_ruian_obec.xml"));
                     Assert.False(ruian.NactiObec(ref configuration, 571393, true));
                     Ruian.log.CloseLog();
                     string log = File.ReadAllText(Path.Combine(_dir, Ruian.LOG_NAME));
                     Assert.Contains("20240131_OB_571393_UKSH.xml.zip", log);
+                    Assert.Contains(ResourceText("ERR_DOWNLOADING"), log);
                     Assert.Contains("ERROR: " + ResourceText("STR_IMPORTKO"), log);
                 }
                 finally

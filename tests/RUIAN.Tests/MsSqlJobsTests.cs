@@ -126,6 +126,9 @@ namespace RUIAN.Tests
         [Fact]
         public void ImportDatWritesTheStateAndTheMunicipality()
         {
+            // The building has no completion date, as many have.
+            string obec = Path.Combine(_config.TmpFolder, "571164_ruian_obec.xml");
+            File.WriteAllText(obec, File.ReadAllText(obec).Replace("<soi:Dokonceni>1975-06-30T00:00:00</soi:Dokonceni>", ""));
             Import();
             Assert.Equal("Česká republika", Scalar("select NAZEV from RN_STAT_B where KOD = 1 and PUVOD = 0"));
             SqlGeometry point = (SqlGeometry)Scalar("select GEOM from RN_STAT_B where KOD = 1");
@@ -137,11 +140,21 @@ namespace RUIAN.Tests
             Assert.Equal(new DateTime(2013, 12, 31), Scalar("select PLATI_OD from RN_OBEC_P where KOD = 571164 and PUVOD = 1"));
             Assert.StartsWith("MULTIPOLYGON (((", Scalar("select GEOM from RN_OBEC_P where KOD = 571164 and PUVOD = 1").ToString());
             Assert.Equal(21000001, Scalar("select KOD from RN_ADRESNI_MISTO_B where PUVOD = 1"));
+            Assert.Equal(DBNull.Value, Scalar("select DOKONCENI from RN_STAVEBNI_OBJEKT_B where KOD = 1234501"));
+            Assert.Equal("A", Scalar("select PRIPOJ_EL_ENERGIE from RN_DETAILNI_TEA where KOD = 8001"));
 
             // FIDs come from dbo.TB_UFID_S: a batch of n rows takes the next value v, numbers its rows
             // v + 1 .. v + n and restarts the sequence at v + n. RN_STAT_B is the first batch.
             Assert.Equal(2L, Scalar("select FID from RN_STAT_B where KOD = 1"));
             Assert.True((long)Scalar("select next value for dbo.TB_UFID_S") >= (long)Scalar("select MAX(FID) from RN_ADRESNI_MISTO_B"));
+        }
+
+        [Fact]
+        public void ImportDatFailsWhenTheMunicipalityCannotBeWritten()
+        {
+            // No schema: the municipality's import fails, and with it the whole run.
+            _config.Categories = RuianConfiguration.CategoriesBitField.Obce | RuianConfiguration.CategoriesBitField.Body;
+            Assert.False(_ruian.ImportDat(ref _config, true));
         }
 
         [Fact]

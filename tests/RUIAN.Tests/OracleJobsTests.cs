@@ -117,6 +117,9 @@ namespace RUIAN.Tests
         [Fact]
         public void ImportDatWritesTheStateAndTheMunicipality()
         {
+            // The building has no completion date, as many have.
+            string obec = Path.Combine(_config.TmpFolder, "571164_ruian_obec.xml");
+            File.WriteAllText(obec, File.ReadAllText(obec).Replace("<soi:Dokonceni>1975-06-30T00:00:00</soi:Dokonceni>", ""));
             Import();
             Assert.Equal("Česká republika", Scalar("select NAZEV from RN_STAT_B where KOD = 1 AND PUVOD = 0"));
             Assert.Equal("MDSYS.SDO_GEOMETRY(2001, 5514, MDSYS.SDO_POINT_TYPE(-665000, -990000, 0), MDSYS.SDO_ELEM_INFO_ARRAY(1, 1, 1), NULL)",
@@ -128,6 +131,7 @@ namespace RUIAN.Tests
             Assert.StartsWith("MDSYS.SDO_GEOMETRY(2003, 5514, NULL, MDSYS.SDO_ELEM_INFO_ARRAY(1, 1003, 1), MDSYS.SDO_ORDINATE_ARRAY(",
                 (string)Scalar("select GEOM from RN_OBEC_P where KOD = 571164 AND PUVOD = 1"));
             Assert.Equal(21000001m, Scalar("select KOD from RN_ADRESNI_MISTO_B where PUVOD = 1"));
+            Assert.Equal(DBNull.Value, Scalar("select DOKONCENI from RN_STAVEBNI_OBJEKT_B where KOD = 1234501"));
         }
 
         [Fact]

@@ -117,6 +117,7 @@ namespace RUIAN.Tests
             DetailTEAType tea = Assert.Single(objekt.DetailniTEA.DetailTEA);
             Assert.Equal(new object[] { 8001, new DateTime(2014, 1, 20), 6002L, 2, 3, 1234501L },
                 new object[] { tea.Kod, tea.PlatiOd, tea.GlobalniIdNavrhuZmeny, tea.PripojeniPlynKod, tea.ZpusobVytapeniKod, tea.ObjektId });
+            Assert.Equal("PocetBytu", Assert.Single(objekt.NespravneUdaje).NazevUdaje);
 
             AdresniMistoGMLType misto = xml.featuresAdresniMisto[0];
             Assert.Equal(new object[] { 21000001, 15, 3, "a", 53701, 1234501, 700001 },
