@@ -21,11 +21,11 @@ namespace RUIAN.Tests
         [Fact]
         public void ProgramStartedAsUsersStartItEndsAtTheLicenceCheck()
         {
-            // <repo>/tests/RUIAN.Tests/bin/<Configuration>/net48/ -> <repo>/001_RUIANApp/bin/<Configuration>/net48/
+            // <repo>/tests/RUIAN.Tests/bin/<Configuration>/net48/ -> <repo>/RUIANApp/bin/<Configuration>/net48/
             DirectoryInfo testDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             string configuration = testDir.Parent.Name;
             string repo = testDir.Parent.Parent.Parent.Parent.Parent.FullName;
-            string exe = Path.Combine(repo, "001_RUIANApp", "bin", configuration, "net48", "RUIANApp.exe");
+            string exe = Path.Combine(repo, "RUIANApp", "bin", configuration, "net48", "RUIANApp.exe");
 
             ProcessStartInfo startInfo = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false };
             using (Process process = Process.Start(startInfo))

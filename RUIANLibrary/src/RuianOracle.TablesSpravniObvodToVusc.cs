@@ -10,7 +10,7 @@ namespace RUIANLibrary
     partial class RuianOracle
     {
         /// <summary>
-        /// Writes the definition point of each administrative district in the change proposal. The
+        /// Writes the definition point of each administrative district. The
         /// P variant below writes the boundary of the same features.
         /// </summary>
         private bool RN_SPRAVNI_OBVOD_B(OracleConnection connection, bool bPuvodObec)
