@@ -565,7 +565,7 @@ namespace RUIANApp
                 if (DialogResult.Yes == drr)
                 {
                     StoreData2Configuration(true);
-                    m_Configuration.Save((string)null);
+                    m_Configuration.Save(null);
                 }
                 else if (DialogResult.Cancel == drr)
                 {

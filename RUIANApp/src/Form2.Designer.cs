@@ -57,7 +57,7 @@ namespace RUIANApp
             this.button_Import.TabIndex = 3;
             this.button_Import.Text = "&Vytvořit schema";
             this.button_Import.UseVisualStyleBackColor = true;
-            this.button_Import.Click += new System.EventHandler(this.ok_button_Click);
+            this.button_Import.Click += new System.EventHandler(this.button_Import_Click);
             // 
             // groupBox2
             // 

@@ -140,7 +140,7 @@ namespace RUIANApp
                 m_Configuration.Save(saveFileDialog1.FileName);
             }
         }
-        private void ok_button_Click(object sender, EventArgs e)
+        private void button_Import_Click(object sender, EventArgs e)
         {
             // With no connection string, the click does nothing and shows no message.
             if (!string.IsNullOrEmpty(_strConnectionString))
@@ -216,8 +216,7 @@ namespace RUIANApp
                 if (DialogResult.Yes == drr)
                 {
                     StoreData2Configuration(true);
-                    // The cast selects the string overload of Save for a null argument.
-                    m_Configuration.Save((string)null);
+                    m_Configuration.Save(null);
                 }
                 else if (DialogResult.Cancel == drr)
                 {
@@ -228,13 +227,13 @@ namespace RUIANApp
 
         private void button_EditConnString_Click(object sender, EventArgs e)
         {
-            using EditConnStringForm m_EditConnStringForm = new EditConnStringForm((RuianConfiguration.DATABASE)Enum.Parse(typeof(RuianConfiguration.DATABASE), comboBox_DatabaseType.SelectedIndex.ToString()), _strConnectionString);
-            if (m_EditConnStringForm.ShowDialog() == DialogResult.OK)
+            using EditConnStringForm editConnStringForm = new EditConnStringForm((RuianConfiguration.DATABASE)Enum.Parse(typeof(RuianConfiguration.DATABASE), comboBox_DatabaseType.SelectedIndex.ToString()), _strConnectionString);
+            if (editConnStringForm.ShowDialog() == DialogResult.OK)
             {
                 // The masked copy is for display only, and the unmasked string is kept in the
                 // field below.
-                this.textBox_ConnectionString.Text = UtilsRuianApp.ReplaceSubString(m_EditConnStringForm.ConnectionString, "PASSWORD=", ";", '*');
-                _strConnectionString = m_EditConnStringForm.ConnectionString;
+                this.textBox_ConnectionString.Text = UtilsRuianApp.ReplaceSubString(editConnStringForm.ConnectionString, "PASSWORD=", ";", '*');
+                _strConnectionString = editConnStringForm.ConnectionString;
             }
         }
 

@@ -132,7 +132,7 @@ namespace RUIAN.Tests
         public void InteractiveWindowListsTheMunicipalitiesAndSavesTheCheckedOnes()
         {
             // A registry copy with nothing selected.
-            Assert.True(new RuianConfiguration { ConnectionString = _connectionString }.Save((string)null));
+            Assert.True(new RuianConfiguration { ConnectionString = _connectionString }.Save(null));
 
             using (ModalWindows windows = new ModalWindows(DialogResult.Yes))
             {
