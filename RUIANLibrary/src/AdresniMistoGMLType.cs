@@ -51,7 +51,7 @@ namespace RUIANLibrary {
         public System.Nullable<int> Kod {
             get {
                 if ((this.kodField.HasValue == true)) {
-                    return System.Convert.ToInt32(this.kodField.Value);
+                    return this.kodField.Value;
                 }
                 else {
                     return null;
@@ -80,7 +80,7 @@ namespace RUIANLibrary {
         public bool Nespravny {
             get {
                 if ((this.nespravnyField.HasValue == true)) {
-                    return System.Convert.ToBoolean(this.nespravnyField.Value);
+                    return this.nespravnyField.Value;
                 }
                 else {
                     return false;
@@ -109,7 +109,7 @@ namespace RUIANLibrary {
         public System.Nullable<int> CisloDomovni {
             get {
                 if ((this.cisloDomovniField.HasValue == true)) {
-                    return System.Convert.ToInt32(this.cisloDomovniField.Value);
+                    return this.cisloDomovniField.Value;
                 }
                 else {
                     return null;
@@ -138,7 +138,7 @@ namespace RUIANLibrary {
         public System.Nullable<int> CisloOrientacni {
             get {
                 if ((this.cisloOrientacniField.HasValue == true)) {
-                    return System.Convert.ToInt32(this.cisloOrientacniField.Value);
+                    return this.cisloOrientacniField.Value;
                 }
                 else {
                     return null;
@@ -178,7 +178,7 @@ namespace RUIANLibrary {
         public System.Nullable<int> Psc {
             get {
                 if ((this.pscField.HasValue == true)) {
-                    return System.Convert.ToInt32(this.pscField.Value);
+                    return this.pscField.Value;
                 }
                 else {
                     return null;
@@ -258,7 +258,7 @@ namespace RUIANLibrary {
         public System.Nullable<long> IdTransakce {
             get {
                 if ((this.idTransakceField.HasValue == true)) {
-                    return System.Convert.ToInt64(this.idTransakceField.Value);
+                    return this.idTransakceField.Value;
                 }
                 else {
                     return null;
@@ -287,7 +287,7 @@ namespace RUIANLibrary {
         public System.Nullable<long> GlobalniIdNavrhuZmeny {
             get {
                 if ((this.globalniIdNavrhuZmenyField.HasValue == true)) {
-                    return System.Convert.ToInt64(this.globalniIdNavrhuZmenyField.Value);
+                    return this.globalniIdNavrhuZmenyField.Value;
                 }
                 else {
                     return null;
@@ -714,7 +714,7 @@ namespace RUIANLibrary {
         public System.Nullable<long> ParcelaId {
             get {
                 if ((this.idParcelaField.HasValue == true)) {
-                    return System.Convert.ToInt64(this.idParcelaField.Value);
+                    return this.idParcelaField.Value;
                 }
                 else {
                     return null;

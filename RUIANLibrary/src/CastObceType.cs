@@ -17,7 +17,7 @@ namespace RUIANLibrary {
         public System.Nullable<int> Kod {
             get {
                 if ((this.kodField.HasValue == true)) {
-                    return System.Convert.ToInt32(this.kodField.Value);
+                    return this.kodField.Value;
                 }
                 else {
                     return null;
