@@ -16,13 +16,13 @@ namespace RUIANLibrary
         /// </summary>
         public struct COLUMN_DEFINITION
         {
-            public COLUMN_DEFINITION(string strColumnName, COLUMN_TYPE strColumnType, int strColumnLenght, string strDefaultValue = null, string additionalExpression = null)
+            public COLUMN_DEFINITION(string strColumnName, COLUMN_TYPE columnType, int iColumnLength, string strDefaultValue = null, string strFeaturePropertyName = null)
             {
                 _strColumnName = strColumnName;
-                _strColumnType = strColumnType;
-                _strColumnLenght = strColumnLenght;
+                _columnType = columnType;
+                _iColumnLength = iColumnLength;
                 _strDefaultValue = strDefaultValue;
-                _strFeaturePropertyName = additionalExpression;
+                _strFeaturePropertyName = strFeaturePropertyName;
             }
 
             string _strColumnName;
@@ -31,17 +31,17 @@ namespace RUIANLibrary
                 get { return _strColumnName; }
                 set { _strColumnName = value; }
             }
-            COLUMN_TYPE _strColumnType;
+            COLUMN_TYPE _columnType;
             public COLUMN_TYPE ColumnType
             {
-                get { return _strColumnType; }
-                set { _strColumnType = value; }
+                get { return _columnType; }
+                set { _columnType = value; }
             }
-            int _strColumnLenght;
+            int _iColumnLength;
             public int ColumnLength
             {
-                get { return _strColumnLenght; }
-                set { _strColumnLenght = value; }
+                get { return _iColumnLength; }
+                set { _iColumnLength = value; }
             }
             string _strDefaultValue;
             public string DefaultValue
@@ -89,9 +89,9 @@ namespace RUIANLibrary
             for (int j = 0; j < column_definitions.Count; j++)
             {
                 COLUMN_DEFINITION column_definition = column_definitions[j];
-                COLUMN_TYPE strColumnType = column_definition.ColumnType;
+                COLUMN_TYPE columnType = column_definition.ColumnType;
 
-                switch (strColumnType)
+                switch (columnType)
                 {
                     case COLUMN_TYPE.STRING:
                         command_arrays[j] = new SqlString[count];
@@ -145,9 +145,9 @@ namespace RUIANLibrary
         {
             try
             {
-                COLUMN_TYPE strColumnType = column_definition.ColumnType;
+                COLUMN_TYPE columnType = column_definition.ColumnType;
 
-                switch (strColumnType)
+                switch (columnType)
                 {
                     case COLUMN_TYPE.STRING:
                         {
@@ -208,8 +208,8 @@ namespace RUIANLibrary
 
                     case COLUMN_TYPE.GEOM:
                         {
-                            SqlGeometry arrValue = GetGeometry(feature, column_definition.FeaturePropertyName);
-                            (column_command_array as SqlGeometry[])[i] = arrValue;
+                            SqlGeometry geom = GetGeometry(feature, column_definition.FeaturePropertyName);
+                            (column_command_array as SqlGeometry[])[i] = geom;
                         }
                         break;
 
@@ -477,8 +477,8 @@ namespace RUIANLibrary
                 for (int j = 1; j < column_definitions.Count; j++)
                 {
                     COLUMN_DEFINITION column_definition = column_definitions[j];
-                    COLUMN_TYPE strColumnType = column_definition.ColumnType;
-                    switch (strColumnType)
+                    COLUMN_TYPE columnType = column_definition.ColumnType;
+                    switch (columnType)
                     {
                         case COLUMN_TYPE.STRING:
                             tableFeatures.Columns.Add(column_definition.ColumnName, typeof(System.Data.SqlTypes.SqlString));
@@ -530,8 +530,8 @@ namespace RUIANLibrary
                     for (int j = 1; j < column_definitions.Count; j++)
                     {
                         COLUMN_DEFINITION column_definition = column_definitions[j];
-                        COLUMN_TYPE strColumnType = column_definition.ColumnType;
-                        switch (strColumnType)
+                        COLUMN_TYPE columnType = column_definition.ColumnType;
+                        switch (columnType)
                         {
                             case COLUMN_TYPE.STRING:
                                 SqlString[] arrStrValues = command_arrays[j] as SqlString[];

@@ -50,18 +50,18 @@ namespace RUIANLibrary
         {
 
             private String _strColumnName;
-            private COLUMN_TYPE _strColumnType;
-            private int _strColumnLenght;
+            private COLUMN_TYPE _columnType;
+            private int _iColumnLength;
             private String _strDefaultValue;
             private String _strFeaturePropertyName;
 
-            public COLUMN_DEFINITION(String strColumnName, COLUMN_TYPE strColumnType, int strColumnLenght, String strDefaultValue = null, String additionalExpression = null)
+            public COLUMN_DEFINITION(String strColumnName, COLUMN_TYPE columnType, int iColumnLength, String strDefaultValue = null, String strFeaturePropertyName = null)
             {
                 this._strColumnName = strColumnName;
-                this._strColumnType = strColumnType;
-                this._strColumnLenght = strColumnLenght;
+                this._columnType = columnType;
+                this._iColumnLength = iColumnLength;
                 this._strDefaultValue = strDefaultValue;
-                this._strFeaturePropertyName = additionalExpression;
+                this._strFeaturePropertyName = strFeaturePropertyName;
             }
 
             public String ColumnName
@@ -72,14 +72,14 @@ namespace RUIANLibrary
 
             public COLUMN_TYPE ColumnType
             {
-                get { return _strColumnType; }
-                set { _strColumnType = value; }
+                get { return _columnType; }
+                set { _columnType = value; }
             }
 
             public int ColumnLength
             {
-                get { return _strColumnLenght; }
-                set { _strColumnLenght = value; }
+                get { return _iColumnLength; }
+                set { _iColumnLength = value; }
             }
 
             public String DefaultValue
