@@ -49,13 +49,13 @@ namespace RUIANLibrary
       // The address points come from the list already loaded into Ruian.ruianXML, so this method
       // must run after that load has filled featuresAdresniMisto.
       List<AdresniMistoGMLType> data = Ruian.ruianXML.featuresAdresniMisto;
-      // The procedure name is taken from the method name by reflection, so renaming this method
+      // The table name is taken from the method name by reflection, so renaming this method
       // also changes the name sent to Write2Table and written to the log. The _B suffix is part of
       // that name.
-      string proc_name = MethodBase.GetCurrentMethod().Name;
+      string strTableName = MethodBase.GetCurrentMethod().Name;
       // Top-level feature lists are written with the last argument true. The nested lists of
       // parcel quality parts and building details pass false.
-      if (!Write2Table(connection, proc_name, ref column_definition, data, true))
+      if (!Write2Table(connection, strTableName, ref column_definition, data, true))
       {
         return false;
       }
@@ -93,8 +93,8 @@ namespace RUIANLibrary
       }
       // The name comes from reflection, as in the other methods. Because this method has no _B or
       // _P suffix, the name sent is exactly RN_BONIT_DILY_PARCEL.
-      string proc_name = MethodBase.GetCurrentMethod().Name;
-      if (!Write2Table(connection, proc_name, ref column_definition, data, false))
+      string strTableName = MethodBase.GetCurrentMethod().Name;
+      if (!Write2Table(connection, strTableName, ref column_definition, data, false))
       {
         return false;
       }
@@ -136,8 +136,8 @@ namespace RUIANLibrary
       // Only the definition point of each town part is written. The path used is
       // "Geometrie.DefinicniBod.Point", not the AdresniBod point used for address points.
       List<CastObceGMLType> data = Ruian.ruianXML.featuresCastObce;
-      string proc_name = MethodBase.GetCurrentMethod().Name;
-      if (!Write2Table(connection, proc_name, ref column_definition, data, true))
+      string strTableName = MethodBase.GetCurrentMethod().Name;
+      if (!Write2Table(connection, strTableName, ref column_definition, data, true))
       {
         return false;
       }
@@ -178,8 +178,8 @@ namespace RUIANLibrary
           data.Add(item2);
         }
       }
-      string proc_name = MethodBase.GetCurrentMethod().Name;
-      if (!Write2Table(connection, proc_name, ref column_definition, data, false))
+      string strTableName = MethodBase.GetCurrentMethod().Name;
+      if (!Write2Table(connection, strTableName, ref column_definition, data, false))
       {
         return false;
       }
@@ -224,9 +224,9 @@ namespace RUIANLibrary
       // Beru pouze 1. bod pro celý objekt, jinak bych musel do každé tabulky se souřadnicemi opisovat i další atributy
       List<KatastralniUzemiGMLType> data = Ruian.ruianXML.featuresKatastralniUzemi;
       // Both the _B and _P variants read the same featuresKatastralniUzemi list. The method-name
-      // suffix is what makes the target procedure different.
-      string proc_name = MethodBase.GetCurrentMethod().Name;
-      if (!Write2Table(connection, proc_name, ref column_definition, data, true))
+      // suffix is what makes the target table different.
+      string strTableName = MethodBase.GetCurrentMethod().Name;
+      if (!Write2Table(connection, strTableName, ref column_definition, data, true))
       {
         return false;
       }
@@ -269,8 +269,8 @@ namespace RUIANLibrary
       // This reads the same list as the _B variant, so each cadastral area is written once as a
       // point and once as a polygon.
       List<KatastralniUzemiGMLType> data = Ruian.ruianXML.featuresKatastralniUzemi;
-      string proc_name = MethodBase.GetCurrentMethod().Name;
-      if (!Write2Table(connection, proc_name, ref column_definition, data, true))
+      string strTableName = MethodBase.GetCurrentMethod().Name;
+      if (!Write2Table(connection, strTableName, ref column_definition, data, true))
       {
         return false;
       }
@@ -307,10 +307,10 @@ namespace RUIANLibrary
                 };
       // Beru pouze 1. bod pro celý objekt, jinak bych musel do každé tabulky se souřadnicemi opisovat i další atributy
       List<KrajGMLType> data = Ruian.ruianXML.featuresKraj;
-      // The procedure name ends in _B, which separates it from the polygon write of the same
+      // The table name ends in _B, which separates it from the polygon write of the same
       // featuresKraj list.
-      string proc_name = MethodBase.GetCurrentMethod().Name;
-      if (!Write2Table(connection, proc_name, ref column_definition, data, true))
+      string strTableName = MethodBase.GetCurrentMethod().Name;
+      if (!Write2Table(connection, strTableName, ref column_definition, data, true))
       {
         return false;
       }
@@ -343,10 +343,10 @@ namespace RUIANLibrary
                 };
       // This is the same list as RN_KRAJ_1960_B, so both tables end up with one row per region.
       List<KrajGMLType> data = Ruian.ruianXML.featuresKraj;
-      string proc_name = MethodBase.GetCurrentMethod().Name;
+      string strTableName = MethodBase.GetCurrentMethod().Name;
       // A false result from Write2Table is passed straight back to the caller. Nothing in this
       // method retries the write or logs the failure a second time.
-      if (!Write2Table(connection, proc_name, ref column_definition, data, true))
+      if (!Write2Table(connection, strTableName, ref column_definition, data, true))
       {
         return false;
       }

@@ -316,8 +316,8 @@ namespace RUIANLibrary
         }
 
         /// <summary>
-        /// Writes the definition point of each region. Only this handler maps REGSOUDR_KOD, taken
-        /// from RegionSoudrznosti.Kod.
+        /// Writes the definition point of each region. REGSOUDR_KOD is taken from
+        /// RegionSoudrznosti.Kod, as in RN_VUSC_P.
         /// </summary>
         private bool RN_VUSC_B(OracleConnection connection, bool bPuvodObec)
         {

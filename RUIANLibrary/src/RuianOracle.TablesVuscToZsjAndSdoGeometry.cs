@@ -91,8 +91,8 @@ namespace RUIANLibrary
 
             // Entries of all parcels are gathered into a single list before one table write.
             foreach (ParcelaGMLType p in parcely)
-                foreach (ZpusobOchranyPozemkuType zooot in p.ZpusobyOchranyPozemku.ZpusobOchrany)
-                    data_to_write.Add(zooot);
+                foreach (ZpusobOchranyPozemkuType zoopt in p.ZpusobyOchranyPozemku.ZpusobOchrany)
+                    data_to_write.Add(zoopt);
 
             string origin_name = MethodBase.GetCurrentMethod().Name;
             if (!Write2Table<ZpusobOchranyPozemkuType>(connection, origin_name, ref col_def, data_to_write, false))
@@ -298,9 +298,8 @@ namespace RUIANLibrary
                     // it twice drops that pair when it repeats the previous part's end point.
                     coords.RemoveAt(last_index);
                     coords.RemoveAt(last_index);
-                    // nE is captured before the loop; only removed pairs that lie in earlier parts
-                    // move the start offset. Two ordinates fewer means the element offset shifts
-                    // back by two.
+                    // The removed pair repeated the previous part's end point, so the element
+                    // offset moves back by two ordinates and this part starts at that shared point.
                     nE -= 2;
                 }
             }
@@ -590,7 +589,7 @@ namespace RUIANLibrary
             if (multi_point.pointMembers.Point.Count == 0)
                 return false;
 
-            int last_index = coords.Count + 1;
+            int first_index = coords.Count + 1;
 
             for (int i = 0; i < multi_point.pointMembers.Point.Count; i++)
             {
@@ -604,7 +603,7 @@ namespace RUIANLibrary
 
             // The count is the number of X/Y pairs added. For example, six ordinates give 3
             // points.
-            decimal[] elem_nfo = { last_index, 1, (coords.Count - last_index + 1) / 2 };
+            decimal[] elem_nfo = { first_index, 1, (coords.Count - first_index + 1) / 2 };
 
             elems.AddRange(elem_nfo);
 

@@ -120,9 +120,9 @@ namespace RUIANLibrary
                 else
                 {
                     // pokud neni "auto", pak se pokusim nastavit ci None z nastaveni
-                    decimal i;
-                    if (configuration.SDO_SRID.ToLower() != "null" && decimal.TryParse(configuration.SDO_SRID, out i))
-                        _SDO_SRID = i;
+                    decimal d;
+                    if (configuration.SDO_SRID.ToLower() != "null" && decimal.TryParse(configuration.SDO_SRID, out d))
+                        _SDO_SRID = d;
                 }
             }
             // False comes only from a failed auto lookup; true is returned even when no SRID was
@@ -768,17 +768,17 @@ namespace RUIANLibrary
                                     String strCommand = "select MAX(PORADOVE_CISLO) from RN_VERZE";
                                     using (OracleCommand command = new OracleCommand(strCommand, connection))
                                     {
-                                        object oCount = command.ExecuteScalar();
-                                        decimal? dCount = (oCount == null || oCount == DBNull.Value) ? (decimal?)null : Convert.ToDecimal(oCount);
-                                        if (!dCount.HasValue)
-                                            dCount = iPoradoveCisloVerze;
+                                        object oVerze = command.ExecuteScalar();
+                                        decimal? dVerze = (oVerze == null || oVerze == DBNull.Value) ? (decimal?)null : Convert.ToDecimal(oVerze);
+                                        if (!dVerze.HasValue)
+                                            dVerze = iPoradoveCisloVerze;
                                         // RN_VERZE holds the highest applied update number, and
                                         // that many scripts are skipped from the start of the
                                         // sorted list. With a maximum of 3 the run starts at the
                                         // fourth script. A number larger than the script count
                                         // makes RemoveRange throw, which ends as
                                         // RETURN_CODE.ERROR.
-                                        PathList.RemoveRange(0, (int)dCount.Value);
+                                        PathList.RemoveRange(0, (int)dVerze.Value);
                                     }
                                 }
                                 else
@@ -997,7 +997,7 @@ namespace RUIANLibrary
                                 {
                                     T feature = features[i + iFeaturesOffset];
                                     SdoGeometry sdoGeom = null;
-                                    // preskakuji prazdne geometrie pro bFeaturePtr
+                                    // preskakuji prazdne geometrie pro bGeomFeature
                                     if (bGeomFeature)
                                     {
                                         // column_definitions[1] is taken as the geometry column,
@@ -1019,7 +1019,7 @@ namespace RUIANLibrary
                                     }
                                     j++;
                                 }
-                                // je-li iInsertCounter < TRANSACTION_MAX_QUERIES znamena, ze nebyly doplneny vsechny
+                                // je-li j < iFeaturesToAddCount znamena, ze nebyly doplneny vsechny
                                 // sloupce az do maximalni hodnoty, musi se proto provest korekce:
                                 // pokud by se objevil ve sloupci null, program by vyhodil vyjimku, takze se musi zkratit
                                 // i hodnota v attribut.poli (listu).
