@@ -63,7 +63,7 @@ namespace RUIANLibrary
         }
 
         /// <summary>
-        /// Stores municipality-part features as their definition point. RN_MOP_P stores the same
+        /// Stores Prague city district (MOP) features as their definition point. RN_MOP_P stores the same
         /// features as boundaries, so both tables receive one row per parsed feature.
         /// </summary>
         private bool RN_MOP_B(SqlConnection connection, bool bPuvodObec)
@@ -129,8 +129,8 @@ namespace RUIANLibrary
 
             List<MopGMLType> list = Ruian.ruianXML.featuresMop;
             System.Reflection.MethodBase currentMethod = MethodBase.GetCurrentMethod();
-            // A failed write is reported only through the false result; the callers decide whether
-            // to continue with other tables.
+            // Write2Table logs a failed write and rethrows it, so the failure reaches the callers
+            // as an exception, not as a false result.
             if (!Write2Table(connection, currentMethod.Name, ref column_def, list, true))
             {
                 return false;

@@ -8,9 +8,9 @@ namespace RUIANLibrary
     partial class RuianMsSQL : IDisposable
     {
         /// <summary>
-        /// Writes the definition points of the commissioned municipalities into the table named
-        /// after this method, one row per feature, with PUVOD set from bPuvodObec. Returns false as
-        /// soon as Write2Table reports failure.
+        /// Writes the definition points of the municipalities with extended powers (ORP) into the
+        /// table named after this method, one row per feature, with PUVOD set from bPuvodObec.
+        /// Returns false as soon as Write2Table reports failure.
         /// </summary>
         private bool RN_ORP_B(System.Data.SqlClient.SqlConnection connection, bool bPuvodObec)
         {
@@ -87,8 +87,7 @@ namespace RUIANLibrary
             List<OrpGMLType> features = Ruian.ruianXML.featuresOrp;
             string tableName = System.Reflection.MethodBase.GetCurrentMethod().Name;
 
-            // As in the point variant, a false return ends the method at once. The caller sees the
-            // same result whether the table write or a later step failed.
+            // As in the point variant, a false return ends the method at once.
             if (!Write2Table(connection, tableName, ref cols, features))
                 return false;
 
@@ -133,9 +132,8 @@ namespace RUIANLibrary
             if (!Write2Table(connection, tableName, ref cols, features))
                 return false;
 
-            // The soil quality parts and protection modes come from the same parcel list and carry
-            // the same PUVOD flag. Their results are not checked, so this method still returns
-            // true if they fail.
+            // The soil quality parts and protection modes come from the same parcel list. Their
+            // return values are not checked; a failure in them throws out of this method.
             RN_BONIT_DILY_PARCEL(connection, bPuvodObec, features);
             // This runs only in the point variant, so each parcel's dependent rows are written
             // once per run, not again by RN_PARCELA_P.

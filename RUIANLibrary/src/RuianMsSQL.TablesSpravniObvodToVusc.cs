@@ -46,11 +46,11 @@ namespace RUIANLibrary
             List<SpravniObvodGMLType> lstFeatures = Ruian.ruianXML.featuresSpravniObvod;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table P_SPRAVNI_OBVOD
+            //storing to the table RN_SPRAVNI_OBVOD_P
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
 
-            // Write2Table returns early with false on failure. Reaching this line means the table
-            // write reported success.
+            // Write2Table rethrows on failure, so reaching this line means the table write
+            // succeeded.
             return true;
         }
 
@@ -89,7 +89,7 @@ namespace RUIANLibrary
             List<StatGMLType> lstFeatures = Ruian.ruianXML.featuresStat;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table B_STAT
+            //storing to the table RN_STAT_B
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
 
             // True only when Write2Table succeeded for RN_STAT_B.
@@ -128,7 +128,7 @@ namespace RUIANLibrary
             List<StatGMLType> lstFeatures = Ruian.ruianXML.featuresStat;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table P_STAT
+            //storing to the table RN_STAT_P
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
             
             // Reached only after a successful write to RN_STAT_P.
@@ -189,13 +189,13 @@ namespace RUIANLibrary
             List<StavebniObjektGMLType> lstFeatures = Ruian.ruianXML.featuresStavebniObjekt;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table B_STAVEBNI_OBJEKT
+            //storing to the table RN_STAVEBNI_OBJEKT_B
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
 
-            //storing to the table B_ZPUSOB_OCHRANY_OBJEKTU
+            //storing to the table RN_ZPUSOB_OCHRANY_OBJEKTU
             RN_ZPUSOB_OCHRANY_OBJEKTU(connection, bPuvodObec, lstFeatures);
 
-            //storing to the table B_DETAILNI_TEA
+            //storing to the table RN_DETAILNI_TEA
             RN_DETAILNI_TEA(connection, bPuvodObec, lstFeatures);
 
             // The result depends only on the main table write. The values returned by the two
@@ -253,7 +253,7 @@ namespace RUIANLibrary
             List<StavebniObjektGMLType> lstFeatures = Ruian.ruianXML.featuresStavebniObjekt;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table P_STAVEBNI_OBJEKT
+            //storing to the table RN_STAVEBNI_OBJEKT_P
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
 
             // Reached only when the write to RN_STAVEBNI_OBJEKT_P succeeded.
@@ -291,7 +291,7 @@ namespace RUIANLibrary
             List<UliceGMLType> lstFeatures = Ruian.ruianXML.featuresUlice;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table L_ULICE
+            //storing to the table RN_ULICE_L
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
 
             // Reached only when the write to RN_ULICE_L succeeded.
@@ -332,7 +332,7 @@ namespace RUIANLibrary
             List<VuscGMLType> lstFeatures = Ruian.ruianXML.featuresVusc;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table B_VUSC
+            //storing to the table RN_VUSC_B
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
 
             // Reached only when the write to RN_VUSC_B succeeded.
@@ -371,7 +371,7 @@ namespace RUIANLibrary
             List<VuscGMLType> lstFeatures = Ruian.ruianXML.featuresVusc;
             //table name in database
             string sTableName = MethodBase.GetCurrentMethod().Name;
-            //storing to the table P_VUSC
+            //storing to the table RN_VUSC_P
             if (!Write2Table(connection, sTableName, ref lstColumns, lstFeatures, true)) return false;
 
             // Reached only when the write to RN_VUSC_P succeeded.

@@ -193,9 +193,9 @@ namespace RUIANLibrary
                     else
                     {
                         // If the single point cannot be read, the property path is rewritten so
-                        // that the multipoint branch below tries the same feature again. Only the
-                        // first "Point" in the path is changed. That branch returns null if it
-                        // fails as well.
+                        // that the multipoint branch below tries the same feature again. Every "Point"
+                        // in the path is replaced (the paths used hold only one). That branch returns
+                        // null if it fails as well.
                         propName = propName.Replace("Point", "MultiPoint");
                         lowerPropName = propName.ToLower();
                     }
@@ -335,11 +335,11 @@ namespace RUIANLibrary
                     sbWKT.Append("MULTIPOLYGON (");
                     for (int i = 0; i < geomSdo.ElemArray.Length; i += 3)
                     {
-                        // Only element entries below TRANSACTION_MAX_QUERIES open a new polygon;
-                        // any larger value adds another ring to the polygon already open. Before
-                        // each new polygon after the first, the trailing comma is dropped and the
-                        // open polygon is closed with "),".
-                        if (geomSdo.ElemArray[i + 1] < TRANSACTION_MAX_QUERIES)
+                        // Only elements whose type is below 2000 (exterior rings, 1003) open a new
+                        // polygon; interior rings (2003) add another ring to the polygon already
+                        // open. Before each new polygon after the first, the trailing comma is
+                        // dropped and the open polygon is closed with "),".
+                        if (geomSdo.ElemArray[i + 1] < 2000)
                         {
                             if (i != 0)
                             {

@@ -178,7 +178,7 @@ namespace RUIANLibrary
                             if (!RN_OKRES_B(connection, false))
                                 throw new Exception("Operation canceled!");
                             #endregion
-                            #region MN_ORP
+                            #region RN_ORP
                             if (!RN_ORP_B(connection, false))
                                 throw new Exception("Operation canceled!");
                             #endregion
@@ -238,7 +238,7 @@ namespace RUIANLibrary
                             if (!RN_OKRES_P(connection, false))
                                 throw new Exception("Operation canceled!");
                             #endregion
-                            #region MN_ORP
+                            #region RN_ORP
                             if (!RN_ORP_P(connection, false))
                                 throw new Exception("Operation canceled!");
                             #endregion
@@ -302,8 +302,9 @@ namespace RUIANLibrary
         }
 
         /// <summary>
-        /// Loads one municipality export with PUVOD written as 1. Every table needs its own
-        /// category bit in addition to Body or Polygony. Address points have no polygon step.
+        /// Loads one municipality export with PUVOD written as 1. Each table needs its category bit
+        /// (MOMC, MOP and SPRAVNI_OBVOD share ObecOstatni) in addition to Body or Polygony; streets
+        /// need Ulice and Linie instead. Address points have no polygon step.
         /// </summary>
         public bool ImportObec(ref RuianConfiguration configuration, int iKodObce)
         {
