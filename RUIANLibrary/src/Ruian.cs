@@ -26,7 +26,8 @@ namespace RUIANLibrary
         }
         public const string LOG_NAME = "ruian.log";
         /// <summary>
-        /// Municipality code to name, used only to label progress text.
+        /// Municipality code to name; the program fills it from the municipality list. In this
+        /// class it only labels progress text.
         /// </summary>
         public static Dictionary<int, string> OBCE = new Dictionary<int, string>();
         static Log _log = new Log();
@@ -685,12 +686,12 @@ namespace RUIANLibrary
                 }
                 else
                 {
-                    using (ProgressInfoForm frmProgressRecify = new ProgressInfoForm())
+                    using (ProgressInfoForm frmProgressRectify = new ProgressInfoForm())
                     {
-                        frmProgressRecify.Init(Properties.Resources.STR_RECTIFYGEOM, ProgressBarStyle.Marquee, true, bSilent);
-                        frmProgressRecify.SET_WORKER_METHOD = new DoWorkEventHandler(RectifyGeometry_DoWork);
-                        frmProgressRecify.StartProgress(configuration);
-                        DialogResult r = frmProgressRecify.ShowDialog();
+                        frmProgressRectify.Init(Properties.Resources.STR_RECTIFYGEOM, ProgressBarStyle.Marquee, true, bSilent);
+                        frmProgressRectify.SET_WORKER_METHOD = new DoWorkEventHandler(RectifyGeometry_DoWork);
+                        frmProgressRectify.StartProgress(configuration);
+                        DialogResult r = frmProgressRectify.ShowDialog();
                         if (r != DialogResult.OK)
                             throw new Exception();
                     }
@@ -719,12 +720,12 @@ namespace RUIANLibrary
                 }
                 else
                 {
-					using (ProgressInfoForm frmProgressRecify = new ProgressInfoForm())
+					using (ProgressInfoForm frmProgressRemoveDuplicity = new ProgressInfoForm())
 					{
-						frmProgressRecify.Init(Properties.Resources.STR_REMOVEDUPLICITY, ProgressBarStyle.Marquee, true, bSilent);
-						frmProgressRecify.SET_WORKER_METHOD = new DoWorkEventHandler(RemoveDuplicity_DoWork);
-						frmProgressRecify.StartProgress(configuration);
-						DialogResult r = frmProgressRecify.ShowDialog();
+						frmProgressRemoveDuplicity.Init(Properties.Resources.STR_REMOVEDUPLICITY, ProgressBarStyle.Marquee, true, bSilent);
+						frmProgressRemoveDuplicity.SET_WORKER_METHOD = new DoWorkEventHandler(RemoveDuplicity_DoWork);
+						frmProgressRemoveDuplicity.StartProgress(configuration);
+						DialogResult r = frmProgressRemoveDuplicity.ShowDialog();
 						if (r != DialogResult.OK)
 							throw new Exception();
 					}
@@ -880,8 +881,8 @@ namespace RUIANLibrary
             try
             {
                 string path = Path.Combine(configuration.TmpFolder, FILENAME_STAT_XML);
-                // The second argument is true here and false in NactiObce_DoWork. That is what
-                // tells a state file apart from the municipality-list file.
+                // The second argument is true here and false in NactiObce_DoWork. It only switches
+                // ReadStat's progress log lines on; both files are parsed the same way.
                 if (!ruianXML.ReadStat(path, true))
                     throw new Exception();
             }

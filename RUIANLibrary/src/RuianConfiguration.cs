@@ -354,8 +354,7 @@ namespace RUIANLibrary
 
                                 if (reader.GetAttribute("Obce") != null)
                                 {
-                                    string strKodyObci = reader.GetAttribute("Obce");
-                                    ParseKodyObciListFromString(strKodyObci);
+                                    ParseKodyObciListFromString(reader.GetAttribute("Obce"));
                                 }
 
                                 if (reader.GetAttribute("SDO_SRID") != null)
