@@ -63,8 +63,8 @@ namespace RUIANLibrary
         }
 
         /// <summary>
-        /// Stores Prague city district (MOP) features as their definition point. RN_MOP_P stores the same
-        /// features as boundaries, so both tables receive one row per parsed feature.
+        /// Stores Prague city district (MOP) features as their definition point. RN_MOP_P stores
+        /// the same features as boundaries, so both tables receive one row per parsed feature.
         /// </summary>
         private bool RN_MOP_B(SqlConnection connection, bool bPuvodObec)
         {
